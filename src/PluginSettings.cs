@@ -303,6 +303,9 @@ namespace WikiPediaPlugin
                 // check below skips.
                 string[] words = cleanText.Split(new char[] { ' ', ',' });
                 string s = string.Empty;
+                // Each word starts one separator past the end of the one before it, so it is
+                // replaced where it stands and nowhere else in the text.
+                int start = 0;
                 foreach(string word in words)
                 {
                     if (!string.IsNullOrEmpty(word))
@@ -310,8 +313,9 @@ namespace WikiPediaPlugin
                         // The rest of the word is lower-cased too, so "NEW" becomes "New"; ToUpper
                         // and ToLower follow the current culture.
                         s = string.Format("{0}{1}",word[0].ToString().ToUpper(),word.Substring(1).ToLower());
-                        wikicode = wikicode.Replace(word, s);
+                        wikicode = wikicode.Remove(start, word.Length).Insert(start, s);
                     }
+                    start += word.Length + 1;
                 }
                 // Only spaces become underscores; commas and other punctuation pass through
                 // unchanged.

@@ -67,6 +67,8 @@ public class PluginTests
         Assert.Equal("New_York", m_settings.WikiCode("new <b\nclass=\"x\">york</b>"));
         Assert.Equal("New_York", m_settings.WikiCode("new\r\n york"));
         Assert.Equal(string.Empty, m_settings.WikiCode(string.Empty));
+        Assert.Equal("Made_In_Berlin", m_settings.WikiCode("made in Berlin"));
+        Assert.Equal("A_Banana", m_settings.WikiCode("a banana"));
     }
 
     [Fact]

@@ -64,8 +64,10 @@ namespace WikiPediaPlugin
 
         public override void EditOptions(IWin32Window dialogOwner)
         {
-            frmOptions frm = new frmOptions(settings);
-            frm.ShowDialog();
+            using (frmOptions frm = new frmOptions(settings))
+            {
+                frm.ShowDialog();
+            }
         }
     }
 }

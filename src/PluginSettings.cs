@@ -280,8 +280,9 @@ namespace WikiPediaPlugin
         private IProperties m_properties;
 
         /// <summary>
-        /// Builds the article title from a selection: it strips tags, drops line breaks,
-        /// capitalises each word and turns spaces into underscores. For example, "new york, city"
+        /// Builds the article title for the link from a selection: it strips tags, drops line
+        /// breaks, capitalises each word, turns spaces into underscores and percent-encodes
+        /// % " # and ?. For example, "new york, city"
         /// becomes "New_York,_City". orig must not be null, because Regex.Replace rejects null
         /// input.
         /// </summary>
@@ -317,9 +318,10 @@ namespace WikiPediaPlugin
                     }
                     start += word.Length + 1;
                 }
-                // Only spaces become underscores; commas and other punctuation pass through
-                // unchanged.
-                wikicode = wikicode.Replace(" ", "_");
+                // Spaces become underscores; the characters that would end the href or start a
+                // query or fragment are percent-encoded, % first so no code is encoded twice.
+                // Commas and other punctuation pass through unchanged.
+                wikicode = wikicode.Replace(" ", "_").Replace("%", "%25").Replace("\"", "%22").Replace("#", "%23").Replace("?", "%3F");
             }
 
             return wikicode;

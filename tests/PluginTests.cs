@@ -50,7 +50,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void Job1_InsertsTheLinkStraightFromTheSelection()
+    public void CreateContent_InsertsTheLinkStraightFromTheSelection()
     {
         string content;
         Assert.Equal(DialogResult.OK, Insert("<p>new york, city</p>", out content));
@@ -72,7 +72,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void Job2_InsertsThroughTheLinkDialog()
+    public void CreateContent_InsertsThroughTheLinkDialog()
     {
         m_settings.ShowGUI = true;
         Answer(form =>
@@ -88,7 +88,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void Job2_AnEmptySelectionOpensTheDialog_AndCancelClearsTheContent()
+    public void CreateContent_AnEmptySelectionOpensTheDialog_AndCancelClearsTheContent()
     {
         DialogResult afterEmptyOK = DialogResult.OK;
         Func<Form> seen = Answer(form =>
@@ -105,7 +105,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void Job3_SavedOptionsApplyToTheNextInsertion()
+    public void EditOptions_SavedOptionsApplyToTheNextInsertion()
     {
         Answer(form =>
         {
@@ -129,7 +129,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void Job3_CancelLeavesTheSettings()
+    public void EditOptions_CancelLeavesTheSettings()
     {
         Answer(form =>
         {

@@ -289,7 +289,7 @@ namespace WikiPediaPlugin
         public string WikiCode(string orig)
         {
             // Clean the WikiCode
-            string cleanText = System.Text.RegularExpressions.Regex.Replace(orig, @"<(.|\n)*?>", string.Empty);
+            string cleanText = Regex.Replace(orig, @"<(.|\n)*?>", string.Empty);
             // The tag pattern above uses (.|\n) because . alone does not match a newline, so tags
             // that span lines are removed too; the lazy *? ends each match at the first >.
             cleanText = cleanText.Replace("\r", "");
@@ -303,7 +303,7 @@ namespace WikiPediaPlugin
                 // Splitting on both separators gives an empty entry for each ", " pair, which the
                 // check below skips.
                 string[] words = cleanText.Split(new char[] { ' ', ',' });
-                string s = string.Empty;
+                string capitalized = string.Empty;
                 // Each word starts one separator past the end of the one before it, so it is
                 // replaced where it stands and nowhere else in the text.
                 int start = 0;
@@ -313,8 +313,8 @@ namespace WikiPediaPlugin
                     {
                         // The rest of the word is lower-cased too, so "NEW" becomes "New"; ToUpper
                         // and ToLower follow the current culture.
-                        s = string.Format("{0}{1}",word[0].ToString().ToUpper(),word.Substring(1).ToLower());
-                        wikicode = wikicode.Remove(start, word.Length).Insert(start, s);
+                        capitalized = string.Format("{0}{1}",word[0].ToString().ToUpper(),word.Substring(1).ToLower());
+                        wikicode = wikicode.Remove(start, word.Length).Insert(start, capitalized);
                     }
                     start += word.Length + 1;
                 }
